@@ -182,8 +182,8 @@ namespace PTZController
         }
 
         /// <summary>
-        /// Sends through the controller; a failure (no open port, a function the protocol has
-        /// not) goes to the status line.
+        /// Sends through the controller; a function the protocol has not goes to the status line.
+        /// With no open port nothing is sent, and the status line keeps the reason.
         /// </summary>
         private void Send(Action send)
         {

@@ -8,8 +8,9 @@ namespace ALDEREL.PTZ.Core
 {
     /// <summary>
     /// Serial PTZ controller: builds the current protocol's frames for a function and writes
-    /// each frame to the open serial port in one write. Speeds are given on the caller's scale
-    /// (SetSpeedRange, default 0 to 100) and mapped linearly onto the protocol's own range.
+    /// each frame to the open serial port in one write; with no port open a command writes
+    /// nothing. Speeds are given on the caller's scale (SetSpeedRange, default 0 to 100) and
+    /// mapped linearly onto the protocol's own range.
     /// </summary>
     public class Controller
     {
@@ -207,13 +208,9 @@ namespace ALDEREL.PTZ.Core
 
         private void Write(byte[][] frames)
         {
-            if (frames.Length == 0)
+            if (frames.Length == 0 || !IsOpen)
             {
                 return;
-            }
-            if (!IsOpen)
-            {
-                throw new InvalidOperationException("The serial port is not open.");
             }
             foreach (byte[] frame in frames)
             {

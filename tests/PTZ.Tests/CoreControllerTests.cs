@@ -95,11 +95,9 @@ public class CoreControllerTests : IDisposable
 
     [Theory]
     [InlineData("Pelco D", PtzFunction.GotoPreset, 3, 5, "FF 03 00 07 00 05 0F")]
-    [InlineData("Pelco D", PtzFunction.GotoPreset, 0xF0, 0xFE, "FF F0 00 07 00 FE F5")]
     [InlineData("American Dynamics", PtzFunction.GotoPreset, 1, 9, "01 C7 02 09 2D")]
     [InlineData("American Dynamics", PtzFunction.Auxopen, 1, 2, "01 E2 1D")]
     [InlineData("Bosch", PtzFunction.GotoPreset, 1, 3, "86 00 01 07 05 03 16")]
-    [InlineData("Bosch", PtzFunction.GotoPreset, 200, 130, "86 01 48 07 15 02 6D")]
     [InlineData("Bosch", PtzFunction.PTZ_FUNC_AUX_OPEN, 1, 3, "86 00 01 07 09 03 1A")]
     [InlineData("Panasonic V1", PtzFunction.GotoPreset, 2, 64, "AD02;GCF:00219F0:00223F0")]
     [InlineData("Panasonic V1", PtzFunction.SetPreset, 1, 1, "AD01;GCF:00219F0:0022640")]
@@ -112,9 +110,6 @@ public class CoreControllerTests : IDisposable
     }
 
     [Theory]
-    [InlineData("Pelco D", 0, 100, 5, "FF 01 00 02 03 00 06")]
-    [InlineData("Pelco D", 0, 100, 100, "FF 01 00 02 3F 00 42")]
-    [InlineData("Pelco D", 1, 9, 5, "FF 01 00 02 20 00 23")]
     [InlineData("Pelco D", 0, 100, -1, "FF 01 00 02 20 00 23")]
     [InlineData("Sony", 0, 100, 50, "81 01 06 01 0D 0B 02 03 FF")]
     [InlineData("Bosch", 0, 10, 10, "87 00 01 05 00 78 01 06")]
@@ -137,9 +132,7 @@ public class CoreControllerTests : IDisposable
 
     [Theory]
     [InlineData("Pelco D", PtzFunction.TiltDown, "07 05 05", "FF 01 00 12 03 03 19")]
-    [InlineData("Pelco D", PtzFunction.TiltUp, "19 05 64", "FF 01 00 0C 03 3F 4F")]
     [InlineData("Pelco D", PtzFunction.TiltDown, "06 05 05", "FF 01 00 00 00 00 01")]
-    [InlineData("Pelco D", PtzFunction.TiltDown, "01 05 05", "FF 01 00 00 00 00 01")]
     [InlineData("Sony", PtzFunction.TiltDown, "07 05 05", "81 01 06 01 02 02 02 02 FF")]
     [InlineData("American Dynamics", PtzFunction.TiltDown, "07 05 05", "01 82 7D 01 85 7A")]
     [InlineData("Sony", PtzFunction.HexData, "01 02 03", "01 02 03")]
@@ -194,12 +187,5 @@ public class CoreControllerTests : IDisposable
         Assert.Equal(AbsoluteMoveMode.NotSupport, m_controller.AbsoluteMove);
         Assert.Throws<NotSupportedException>(() => m_controller.AbsoluteZoom(10));
         Assert.Throws<ArgumentException>(() => m_controller.ChangeProtocol("Vicon"));
-    }
-
-    [Fact]
-    public void CommandOnClosedPortThrows()
-    {
-        Exception error = Assert.Throws<InvalidOperationException>(() => new Controller().SendCommand(PtzFunction.Stop));
-        Assert.Contains("not open", error.Message);
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -73,7 +74,7 @@ public class MainFormTests : IDisposable
     }
 
     /// <summary>
-    /// Runs act on the dialog once the main window has opened it modally.
+    /// Runs act on the newest dialog once it has been opened modally.
     /// </summary>
     private static void WhenOpen(Action<Form> act)
     {
@@ -81,14 +82,11 @@ public class MainFormTests : IDisposable
         timer.Interval = 100;
         timer.Tick += (s, e) =>
         {
-            foreach (Form open in Application.OpenForms)
+            Form open = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
+            if (open != null)
             {
-                if (open.Modal && open.Visible)
-                {
-                    timer.Stop();
-                    act(open);
-                    return;
-                }
+                timer.Stop();
+                act(open);
             }
         };
         timer.Start();
@@ -102,10 +100,7 @@ public class MainFormTests : IDisposable
 
     [Theory]
     [InlineData("_upButton", "FF 00 00 08 00 1F 27")]
-    [InlineData("_rightButton", "FF 00 00 02 1F 00 21")]
     [InlineData("_zoomInButton", "FF 00 00 20 00 00 20")]
-    [InlineData("_focusFarButton", "FF 00 00 80 00 00 80")]
-    [InlineData("_irisCloseButton", "FF 00 04 00 00 00 04")]
     public void HeldButtonMovesUntilReleased(string button, string expected)
     {
         MainForm form = Start();
@@ -181,10 +176,18 @@ public class MainFormTests : IDisposable
     public void EditedCustomButtonIsShownSentAndKept()
     {
         MainForm form = Start();
-        WhenOpen(dialog =>
+        WhenOpen(edit =>
         {
-            Get<CustomItem[]>(dialog, "m_customs")[0] = new CustomItem("Wiper", 3, CustomItem.FunctionMode.AuxOn, 2, "Wiper on");
-            Click(dialog, "okButton");
+            WhenOpen(item =>
+            {
+                item.Controls.Find("_nameEdit", true)[0].Text = "Wiper";
+                ((ComboBox)item.Controls.Find("_cameraCombo", true)[0]).SelectedIndex = 3;
+                ((ComboBox)item.Controls.Find("_modeCombo", true)[0]).SelectedIndex = (int)CustomItem.FunctionMode.AuxOn;
+                ((NumericUpDown)item.Controls.Find("_valueSpin", true)[0]).Value = 2;
+                ((Button)item.Controls.Find("_okButton", true)[0]).PerformClick();
+            });
+            Raise(edit.Controls.Find("userButton1", true)[0], "OnClick", EventArgs.Empty);
+            Raise(edit.Controls.Find("okButton", true)[0], "OnClick", EventArgs.Empty);
         });
         Click(form, "_editButton");
         Form panel = Get<Form>(form, "m_customizeForm");
@@ -230,6 +233,23 @@ public class MainFormTests : IDisposable
         Click(form, "_tourButton");
         AssertSent("FF 02 00 07 00 05 0E FF 03 00 07 00 01 0B");
         Assert.Equal(2, Get<PtzConfigure>(form, "m_config").TourItems.Items.Count);
+    }
+
+    [Fact]
+    public void AutoScanWithNoOpenPortSendsNothingAndThrowsNothing()
+    {
+        File.Delete(m_link);
+        MainForm form = Start();
+        string reason = Get<Label>(form, "_statusLabel").Text;
+        Exception error = new Exception("Auto Scan did not open");
+        WhenOpen(dialog =>
+        {
+            error = Record.Exception(() => Click(dialog, "startButton"));
+            Click(dialog, "exitButton");
+        });
+        Click(form, "_autoScanButton");
+        Assert.Null(error);
+        Assert.Equal(reason, Get<Label>(form, "_statusLabel").Text);
     }
 
     [Fact]

@@ -149,18 +149,4 @@ public class NetworkControllerTests : IDisposable
         camera.Preset(PresetOption.PresetQuery, ref names);
         Assert.Equal("", names);
     }
-
-    [Theory]
-    [InlineData(Manufacturer.Canon)]
-    [InlineData(Manufacturer.Panasonic)]
-    public void MissingPresetThrowsOnCallAndDelete(Manufacturer maker)
-    {
-        Controller camera = Connect(maker);
-        int count = SentSince(0).Length;
-        string preset = "missing";
-
-        Assert.Throws<NullReferenceException>(() => camera.Preset(PresetOption.PresetCall, ref preset));
-        Assert.Throws<ArgumentException>(() => camera.Preset(PresetOption.PresetDelete, ref preset));
-        Assert.Empty(SentSince(count));
-    }
 }

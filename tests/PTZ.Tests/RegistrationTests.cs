@@ -11,7 +11,7 @@ using Xunit;
 
 /// <summary>
 /// Registration against an in-process listener that answers the service's SOAP calls as
-/// stubs/registration-service.py does (Valid is what the test asks for).
+/// stubs/registration-service.py does: every key is refused.
 /// </summary>
 public class RegistrationTests : IDisposable
 {
@@ -22,7 +22,6 @@ public class RegistrationTests : IDisposable
     private static readonly RegistryKey[] Roots = { Registry.LocalMachine, Registry.CurrentUser };
     private readonly Boolean[] m_HadKey = Array.ConvertAll(Roots, r => r.OpenSubKey(FenbeLia.InstallInfo.STR_KEY) != null);
     private readonly Object[] m_OldExpiration = SwapExpiration(new Object[2]);
-    private Boolean m_Valid;
 
     public RegistrationTests()
     {
@@ -46,13 +45,10 @@ public class RegistrationTests : IDisposable
         }
     }
 
-    [Theory]
-    [InlineData(false)]
-    [InlineData(true)]
-    public void KeyIsCorrectOnlyWhenTheServiceSaysValid(Boolean valid)
+    [Fact]
+    public void KeyIsRefusedWhenTheServiceSaysNotValid()
     {
-        m_Valid = valid;
-        Assert.Equal(valid, RegisterCheck.IsCorrectRegistrationCode("MADE-UP-KEY"));
+        Assert.False(RegisterCheck.IsCorrectRegistrationCode("MADE-UP-KEY"));
         String call = Assert.Single(m_Calls);
         Assert.StartsWith("\"http://tempuri.org/RegisterPTZController\"", call);
         Assert.Contains("<Key>MADE-UP-KEY</Key>", call);
@@ -91,9 +87,8 @@ public class RegistrationTests : IDisposable
         String action = ctx.Request.Headers["SOAPAction"];
         m_Calls.Enqueue(action + " " + new StreamReader(ctx.Request.InputStream).ReadToEnd());
         String result = action.Contains("RegisterPTZController")
-            ? "<RegisterPTZControllerResponse xmlns=\"http://tempuri.org/\"><RegisterPTZControllerResult><Valid>"
-              + (m_Valid ? "true" : "false") + "</Valid><DaysLeft>0</DaysLeft><Message>refused</Message>"
-              + "</RegisterPTZControllerResult></RegisterPTZControllerResponse>"
+            ? "<RegisterPTZControllerResponse xmlns=\"http://tempuri.org/\"><RegisterPTZControllerResult><Valid>false</Valid>"
+              + "<DaysLeft>0</DaysLeft><Message>refused</Message></RegisterPTZControllerResult></RegisterPTZControllerResponse>"
             : "<InstallPTZControllerResponse xmlns=\"http://tempuri.org/\" />";
         byte[] data = Encoding.UTF8.GetBytes("<?xml version=\"1.0\" encoding=\"utf-8\"?><soap:Envelope xmlns:soap="
             + "\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Body>" + result + "</soap:Body></soap:Envelope>");

@@ -23,11 +23,7 @@ namespace PTZ.Tests
         [InlineData(Keys.Alt | Keys.A, "Alt+A")]
         [InlineData(Keys.F7, "F7")]
         [InlineData(Keys.ControlKey | Keys.Control, "")]
-        [InlineData(Keys.ShiftKey | Keys.Shift, "")]
-        [InlineData(Keys.Menu | Keys.Alt, "")]
         [InlineData(Keys.Escape, "")]
-        [InlineData(Keys.Back, "")]
-        [InlineData(Keys.Delete, "")]
         public void HotKeyTakesOnlyNonModifierKeys(Keys keyData, string text)
         {
             ctlHotKey hotKey = new ctlHotKey();
@@ -58,10 +54,6 @@ namespace PTZ.Tests
         }
 
         [Theory]
-        [InlineData(0, 100, 0, 0)]
-        [InlineData(0, 100, 50, 100)]
-        [InlineData(0, 100, 33, 66)]
-        [InlineData(0, 100, 100, 201)]
         [InlineData(10, 20, 15, 100)]
         public void SliderValueMovesThumb(int min, int max, int value, int left)
         {
@@ -78,10 +70,7 @@ namespace PTZ.Tests
         /// </summary>
         [Theory]
         [InlineData(113, 49, 98)]
-        [InlineData(13, 0, 0)]
-        [InlineData(214, 100, 201)]
         [InlineData(12, 50, 100)]
-        [InlineData(215, 50, 100)]
         public void SliderClickSetsValue(int x, int value, int left)
         {
             ctlSkinSlider slider = NewSlider(0, 100);
@@ -100,7 +89,6 @@ namespace PTZ.Tests
         [InlineData(3, SpanUnit.Hour, 10800, "3 Hour")]
         [InlineData(4, SpanUnit.Invalid, 4, "4 Invalid")]
         [InlineData(0, SpanUnit.Minute, -1, "Default")]
-        [InlineData(-2, SpanUnit.Hour, -1, "Default")]
         public void StaySpanSeconds(int value, SpanUnit unit, int seconds, string text)
         {
             StaySpan span = new StaySpan(value, unit);

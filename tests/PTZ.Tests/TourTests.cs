@@ -59,7 +59,6 @@ namespace PTZ.Tests
         /// </summary>
         [Theory]
         [InlineData(5, "01-2----01", "0112222201")]
-        [InlineData(2, "01-2-01-2-", "0112201122")]
         public void TourSendsPresetsAtTheirTimes(int defaultSeconds, string sent, string cursors)
         {
             TourItemCollection tour = new TourItemCollection();

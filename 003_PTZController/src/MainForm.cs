@@ -100,7 +100,7 @@ namespace PTZController
             m_controller.SetSpeedRange(_speedSlider.MinValue, _speedSlider.MaxValue);
             Connect();
             ShowList();
-            m_controller.Address = (byte)m_config.Cameras[m_config.CameraIndex].Address;
+            m_controller.Address = (byte)CurrentCamera.Address;
         }
 
         private void MainForm_Shown(object sender, EventArgs e)
@@ -293,18 +293,12 @@ namespace PTZController
         }
 
         /// <summary>
-        /// Pan and tilt go at the slider's speed; zoom, focus and iris at the protocol's own.
+        /// Pan and tilt go at the slider's speed; the controller sends zoom, focus, iris and the
+        /// stop at the protocol's own.
         /// </summary>
         private void StartMotion(PtzFunction function)
         {
-            if (function >= PtzFunction.TiltUp && function <= PtzFunction.PanRight)
-            {
-                Send(function, _speedSlider.Value);
-            }
-            else
-            {
-                Send(() => m_controller.SendCommand(function));
-            }
+            Send(function, _speedSlider.Value);
         }
 
         private void _speedSlider_ValueChanged(object sender, EventArgs e)

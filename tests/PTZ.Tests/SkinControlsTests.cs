@@ -66,7 +66,7 @@ namespace PTZ.Tests
 
         /// <summary>
         /// A track click centres the thumb on x, then the thumb snaps to the new value (49 -> 98);
-        /// an x whose thumb would leave the travel is ignored.
+        /// an x whose thumb would leave the travel is ignored. A changed value is reported once.
         /// </summary>
         [Theory]
         [InlineData(113, 49, 98)]
@@ -76,10 +76,13 @@ namespace PTZ.Tests
             ctlSkinSlider slider = NewSlider(0, 100);
             slider.Value = 50;
             Point origin = slider.PointToScreen(Point.Empty);
+            int raised = 0;
+            slider.ValueChanged = (s, e) => raised++;
 
             Call(slider, typeof(ctlSkinSlider), "ChangePosition", new Point(origin.X + x, origin.Y));
 
             Assert.Equal(value, slider.Value);
+            Assert.Equal(value == 50 ? 0 : 1, raised);
             Assert.Equal(left, slider.Controls[0].Left);
         }
 

@@ -56,13 +56,14 @@ namespace Alderel.Share.Controls
         {
             if (m_textFont != null)
             {
-                SolidBrush br = new SolidBrush(m_textColor);
+                using (SolidBrush br = new SolidBrush(m_textColor))
+                using (StringFormat fmt = new StringFormat())
+                {
+                    fmt.Alignment = StringAlignment.Center;
+                    fmt.LineAlignment = StringAlignment.Center;
 
-                StringFormat fmt = new StringFormat();
-                fmt.Alignment = StringAlignment.Center;
-                fmt.LineAlignment = StringAlignment.Center;
-
-                e.Graphics.DrawString(m_caption, m_textFont, br, ClientRectangle, fmt);
+                    e.Graphics.DrawString(m_caption, m_textFont, br, ClientRectangle, fmt);
+                }
             }
         }
 

@@ -141,7 +141,8 @@ namespace Alderel.Share.Controls
 
         private void ctlSkinButtonPair_MouseHover(object sender, EventArgs e)
         {
-            CheckHover();
+            if (Control.MouseButtons == MouseButtons.None)
+                CheckHover();
         }
 
         /// <summary>
@@ -232,9 +233,13 @@ namespace Alderel.Share.Controls
             CheckHover();
         }
 
+        /// <summary>
+        /// While a half is held down its pressed image stays until the button is released.
+        /// </summary>
         private void ctlSkinButtonPair_MouseMove(object sender, MouseEventArgs e)
         {
-            CheckHover();
+            if (e.Button == MouseButtons.None)
+                CheckHover();
         }
     }
 }

@@ -443,14 +443,17 @@ namespace PTZController
         private void userButton_Click(object sender, EventArgs e)
         {
             ctlSkinButton button = sender as ctlSkinButton;
+            // A button past the end of Customs has no index and no item to edit.
+            if (button.Tag == null)
+                return;
             ItemForm form = new ItemForm();
             int index = (int)button.Tag;
             form.Cameras = Cameras;
             form.Item = m_customs[index];
             if (form.ShowDialog() == DialogResult.OK)
             {
-                // This writes into the array passed in through Customs, so the caller holds the
-                // edit even if this dialog then ends with Cancel.
+                // This writes into the array passed in through Customs. MainForm passes a copy of
+                // its list and keeps it only on OK, so Cancel drops the edit.
                 m_customs[index] = form.Item;
                 button.Caption = form.Item.Name;
                 _buttonToolTips.SetToolTip(button, form.Item.Description);

@@ -15,7 +15,11 @@ namespace PTZController
                 Type remoteObject = Type.GetType("PTZController.PTZCommander");
                 RemotingConfiguration.RegisterWellKnownServiceType(remoteObject, serviceName, WellKnownObjectMode.SingleCall);
             }
-            catch (Exception e) { }
+            catch (Exception e)
+            {
+                // The caller learns that no remote service runs.
+                throw new RemotingException(String.Format("Remote control on port {0} is not available: {1}", port, e.GetBaseException().Message), e);
+            }
         }
     }
 }

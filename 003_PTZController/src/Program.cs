@@ -34,7 +34,15 @@ namespace PTZController
                 }
             }
 
-            new PTZServer().Run(RemotePort, RemoteServiceName);
+            try
+            {
+                new PTZServer().Run(RemotePort, RemoteServiceName);
+            }
+            catch (System.Runtime.Remoting.RemotingException ex)
+            {
+                // The window still runs; only remote clients cannot reach it.
+                MessageBox.Show(ex.Message, "Remote control not started");
+            }
             MainWindow = new MainForm();
             Application.Run(MainWindow);
         }

@@ -9,7 +9,7 @@ namespace PTZController
     /// </summary>
     class SkinListBox : ListBox
     {
-        const int SM_CXVSCROLL  = 20;
+        const int SM_CXVSCROLL  = 2;
         private ToolTip m_toolTip = new ToolTip();
         private int m_lastIndex   = -1;
         private Image m_background;
@@ -43,6 +43,7 @@ namespace PTZController
                 string itemString = Items[i].ToString();
                 Graphics graphics = this.CreateGraphics();
                 SizeF sizeString  = graphics.MeasureString(itemString, this.Font);
+                graphics.Dispose();
                 int widthClientRect = this.Width;
 
                 if(ScrollAlwaysVisible) widthClientRect -= GetSystemMetrics(SM_CXVSCROLL);

@@ -159,6 +159,7 @@ namespace PTZController
                 _presetsListView.Focus();
                 UpdateButtonsState();
             }
+            dlgForm.Dispose();
         }
 
         private void AddItemToShow(PTZController.Logic.TourItem item)
@@ -213,6 +214,7 @@ namespace PTZController
                     EditItemToShow(index, dlgForm.Item);
                     _presetsListView.Focus();
                 }
+                dlgForm.Dispose();
             }
         }
 
@@ -305,6 +307,7 @@ namespace PTZController
                 // it.
                 TourItems = TourItemCollection.Load(fileName);
                 ShowTourItems();
+                UpdateButtonsState();
             }
         }
 
@@ -585,7 +588,8 @@ namespace PTZController
 
         private void _clockWiseButton_Click(object sender, EventArgs e)
         {
-            // When this button reports not pressed, the other direction button is cleared as well.
+            // Click comes before this latch button's own MouseClick sets it, so a button not yet
+            // pressed is being pressed now and the other direction button is cleared.
             if (_clockWiseButton.PressedFlag == false)
                 _counterClockWiseButton.PressedFlag = false;
         }

@@ -281,6 +281,7 @@ public class MainFormTests : IDisposable
         MainForm form = Start();
         typeof(MainForm).Assembly.GetType("PTZController.Program").GetField("MainWindow").SetValue(null, form);
         new PTZServer().Run(9177, "PTZCommanderTest");
+        Assert.Throws<System.Runtime.Remoting.RemotingException>(() => new PTZServer().Run(9177, "PTZCommanderTest"));
         PTZCommanderInterface commander = (PTZCommanderInterface)Activator.GetObject(typeof(PTZCommanderInterface), "ipc://localhost:9177/PTZCommanderTest");
         Exception error = null;
         Thread client = new Thread(() =>

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using ALDEREL.PTZ.Core;
@@ -99,6 +100,8 @@ namespace PTZ.Tests
             cfg.TourItems.Items.Add(new TourItem(7, 126, new StaySpan(3, SpanUnit.Minute)));
             cfg.TourItems.Items.Add(new TourItem(255, 0, new StaySpan(-1, SpanUnit.Second)));
             string file = Path.GetTempFileName();
+            File.WriteAllText(file, "<PtzConfigure>");
+            Assert.Equal(PtzConfigure.CustomCount, PtzConfigure.Load(file, new Size(800, 600)).Customs.Length);
             cfg.Save(file, new PanelForm[0]);
             PtzConfigure loaded = PtzConfigure.Load(file, new Size(800, 600));
             loaded.TourItems.Save(file);
@@ -163,6 +166,19 @@ namespace PTZ.Tests
                 Assert.Equal(DialogResult.OK, form.ShowDialog());
                 Assert.Equal("Wiper HexData 0A FF 12 255", string.Join(" ", form.Item.Name, form.Item.Command, form.Item.HexString, form.Item.Camera));
                 Assert.Equal("1 Function", item.Name + " " + item.Command);
+            }
+        }
+
+        [Fact]
+        public void EditFormIgnoresButtonsPastItsCustoms()
+        {
+            using (EditForm form = new EditForm())
+            {
+                form.Customs = new CustomItemList(1, 1).Items;
+                form.Show();
+                Control unused = Find<Control>(form, "userButton12");
+
+                Assert.Null(Record.Exception(() => typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(unused, new object[] { EventArgs.Empty })));
             }
         }
     }

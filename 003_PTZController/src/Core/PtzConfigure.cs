@@ -134,10 +134,11 @@ namespace PTZController.Core
             // instead of throwing.
             try
             {
-                TextReader reader = new StreamReader(path);
-                XmlSerializer xs = new XmlSerializer(typeof(PtzConfigure));
-                cfg = xs.Deserialize(reader) as PtzConfigure;
-                reader.Close();
+                using (TextReader reader = new StreamReader(path))
+                {
+                    XmlSerializer xs = new XmlSerializer(typeof(PtzConfigure));
+                    cfg = xs.Deserialize(reader) as PtzConfigure;
+                }
             }
             catch (Exception)
             {

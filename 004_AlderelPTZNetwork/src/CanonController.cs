@@ -182,17 +182,19 @@ namespace Alderel.PTZ.Network
                 key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(keyPath, true);
             }
 
+            using (key)
             switch (option)
             {
                 case PresetOption.PresetDelete:
-                    // DeleteValue throws if the name does not exist.
-                    key.DeleteValue(presetName);
+                    // A name that does not exist is ignored.
+                    key.DeleteValue(presetName, false);
                     break;
                 case PresetOption.PresetCall:
-                    // A missing name yields null, and CallPreset then throws on Split.
+                    // A missing name yields null, and no position is sent.
                     string value = key.GetValue(presetName) as string;
 
-                    CallPreset(value);
+                    if (value != null)
+                        CallPreset(value);
                     break;
 
                 case PresetOption.PresetUpdate:

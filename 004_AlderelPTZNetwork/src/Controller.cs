@@ -135,11 +135,13 @@ namespace Alderel.PTZ.Network
             HttpWebRequest request = HttpWebRequest.Create(url) as HttpWebRequest;
             request.Credentials = new NetworkCredential(_userName, _password);
 
-            HttpWebResponse response = request.GetResponse() as HttpWebResponse;
-            byte[] buffer = new byte[8192];
-            int length = response.GetResponseStream().Read(buffer, 0, buffer.Length);
-            string result = Encoding.ASCII.GetString(buffer, 0, length);
-            response.Close();
+            string result;
+            using (HttpWebResponse response = request.GetResponse() as HttpWebResponse)
+            {
+                byte[] buffer = new byte[8192];
+                int length = response.GetResponseStream().Read(buffer, 0, buffer.Length);
+                result = Encoding.ASCII.GetString(buffer, 0, length);
+            }
 
             Debug.Print("[Request]\r\n{0}", url);
             Debug.Print("[Response]\r\n{0}", result);

@@ -123,15 +123,17 @@ namespace Alderel.PTZ.Network
                 key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(keyPath, true);
             }
 
+            using (key)
             switch (option)
             {
                 case PresetOption.PresetDelete:
-                    key.DeleteValue(presetName);
+                    key.DeleteValue(presetName, false);
                     break;
                 case PresetOption.PresetCall:
                     string value = key.GetValue(presetName) as string;
 
-                    CallPreset(value);
+                    if (value != null)
+                        CallPreset(value);
                     break;
 
                 case PresetOption.PresetUpdate:

@@ -148,5 +148,10 @@ public class NetworkControllerTests : IDisposable
         camera.Preset(PresetOption.PresetDelete, ref preset);
         camera.Preset(PresetOption.PresetQuery, ref names);
         Assert.Equal("", names);
+
+        count = SentSince(0).Length;
+        camera.Preset(PresetOption.PresetCall, ref preset);
+        camera.Preset(PresetOption.PresetDelete, ref preset);
+        Assert.Empty(SentSince(count));
     }
 }

@@ -196,12 +196,13 @@ namespace PTZController {
         }
 
         private void clockWiseButton_Click(object sender, EventArgs e) {
-            // Flipping the opposite button keeps the two direction flags opposite each other.
-            this.counterClockWiseButton.PressedFlag = !this.counterClockWiseButton.PressedFlag;
+            // This button latches itself after Click; clearing the opposite button keeps the two
+            // direction flags opposite each other, also when the pressed one is clicked again.
+            this.counterClockWiseButton.PressedFlag = false;
         }
 
         private void counterClockWiseButton_Click(object sender, EventArgs e) {
-            this.clockWiseButton.PressedFlag = !this.clockWiseButton.PressedFlag;
+            this.clockWiseButton.PressedFlag = false;
         }
     }
 }

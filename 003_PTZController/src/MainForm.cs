@@ -398,6 +398,8 @@ namespace PTZController
             form.ClockWise = m_config.ClockWise;
             form.ScanSpeed = m_config.ScanSpeed;
             form.ShowDialog(this);
+            // The tour points the controller at each item's camera; commands go to the chosen one again.
+            m_controller.Address = (byte)CurrentCamera.Address;
             m_config.TourItems = form.TourItems;
             m_config.TourSpan = form.Span;
             m_config.ScanWay = form.ScanWay;

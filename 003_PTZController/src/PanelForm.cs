@@ -58,6 +58,20 @@ namespace PTZController
             }
         }
 
+        /// <summary>
+        /// A panel beside the main window that the user closes another way (Alt+F4) is hidden as
+        /// by its close box, so it is not disposed while the main window still uses it.
+        /// </summary>
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            base.OnFormClosing(e);
+            if (!Modal && e.CloseReason == CloseReason.UserClosing)
+            {
+                e.Cancel = true;
+                Hide();
+            }
+        }
+
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);

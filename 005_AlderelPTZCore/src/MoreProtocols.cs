@@ -102,6 +102,9 @@ namespace ALDEREL.PTZ.Core
             }
             if (function == PtzFunction.GotoPreset || function == PtzFunction.SetPreset)
             {
+                // Past 64 a go-to code would be a set code, so other numbers have no frame.
+                if (value < 1 || value > 64)
+                    throw Unsupported(function);
                 string preset = ((function == PtzFunction.SetPreset ? 0x64 : 0) + value - 1).ToString("X2");
                 return Frame(address, m_v2 ? "90300" + preset : "00219F0:0022" + preset + "0");
             }

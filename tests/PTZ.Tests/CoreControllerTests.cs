@@ -186,6 +186,8 @@ public class CoreControllerTests : IDisposable
         m_controller.ChangeProtocol("Pelco D");
         Assert.Equal(AbsoluteMoveMode.NotSupport, m_controller.AbsoluteMove);
         Assert.Throws<NotSupportedException>(() => m_controller.AbsoluteZoom(10));
+        m_controller.ChangeProtocol("Panasonic V2");
+        Assert.Throws<NotSupportedException>(() => m_controller.SendCommand(PtzFunction.GotoPreset, 101));
         Assert.Throws<ArgumentException>(() => m_controller.ChangeProtocol("Vicon"));
     }
 }

@@ -210,12 +210,18 @@ public class MainFormTests : IDisposable
         MainForm form = Start();
         WhenOpen(dialog =>
         {
+            Control counterClockWise = Get<Control>(dialog, "counterClockWiseButton");
+            for (int i = 0; i < 2; i++)
+            {
+                Raise(counterClockWise, "OnClick", EventArgs.Empty);
+                Raise(counterClockWise, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
+            }
             Click(dialog, "startButton");
             Click(dialog, "stopButton");
             Click(dialog, "exitButton");
         });
         Click(form, "_autoScanButton");
-        AssertSent("FF 00 00 02 01 00 03 " + Stop);
+        AssertSent("FF 00 00 04 01 00 05 " + Stop);
 
         WhenOpen(dialog =>
         {
@@ -233,6 +239,8 @@ public class MainFormTests : IDisposable
         Click(form, "_tourButton");
         AssertSent("FF 02 00 07 00 05 0E FF 03 00 07 00 01 0B");
         Assert.Equal(2, Get<PtzConfigure>(form, "m_config").TourItems.Items.Count);
+        Click(form, "_callButton");
+        AssertSent("FF 00 00 07 00 01 08");
     }
 
     [Fact]
@@ -273,6 +281,10 @@ public class MainFormTests : IDisposable
         Assert.True(aux.Visible);
         Assert.False(Get<Form>(form, "m_customizeForm").Visible);
         Assert.Equal(new Point(400, 300), aux.Location);
+
+        aux.Close();
+        Click(form, "_auxButton");
+        Assert.True(aux.Visible);
     }
 
     [Fact]

@@ -100,14 +100,7 @@ namespace PTZController {
 
         private void UpdateDirection()
         {
-            if (this.clockWiseButton.PressedFlag)
-            {
-                this.ClockWise = true;
-            }
-            else
-            {
-                this.ClockWise = false;
-            }
+            this.ClockWise = this.clockWiseButton.PressedFlag;
         }
 
         /// <summary>

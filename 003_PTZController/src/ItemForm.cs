@@ -58,11 +58,11 @@ namespace PTZController
         /// </summary>
         private void _commandCombo_SelectedIndexChanged(object sender, EventArgs e)
         {
-            bool function = _commandCombo.SelectedIndex == (int)CustomItem.CustomCommand.Function;
-            _cameraCombo.Enabled = function;
-            _modeCombo.Enabled = function;
-            _valueSpin.Enabled = function;
-            _hexEdit.Enabled = !function;
+            bool isFunction = _commandCombo.SelectedIndex == (int)CustomItem.CustomCommand.Function;
+            _cameraCombo.Enabled = isFunction;
+            _modeCombo.Enabled = isFunction;
+            _valueSpin.Enabled = isFunction;
+            _hexEdit.Enabled = !isFunction;
         }
 
         /// <summary>

@@ -8,7 +8,7 @@ namespace PTZController
     {
         private MenuEventHandler m_menuEvent;
 
-        #region Properity
+        #region Properties
         /// <summary>
         /// The owner sets this before showing the form; every button handler calls it without a
         /// null check, so it must be non-null by then.

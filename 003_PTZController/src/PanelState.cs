@@ -112,8 +112,7 @@ namespace PTZController
                 if (value != null)
                 {
                     m_states.Clear();
-                    PanelState[] states = value as PanelState[];
-                    foreach (PanelState state in states)
+                    foreach (PanelState state in value)
                     {
                         m_states.Add(state);
                     }

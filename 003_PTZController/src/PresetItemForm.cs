@@ -85,11 +85,11 @@ namespace PTZController
         private void _goButton_Click(object sender, EventArgs e)
         {
             int camera = _cameraCombo.SelectedIndex;
-            int oldAddress = Controller.Address;
+            byte oldAddress = Controller.Address;
             Controller.Address = (byte)camera;
             Controller.SendCommand(PtzFunction.SwitchCamera, camera);
             Controller.SendCommand(PtzFunction.GotoPreset, _presetCombo.SelectedIndex + 1);
-            Controller.Address = (byte)oldAddress;
+            Controller.Address = oldAddress;
             Controller.SendCommand(PtzFunction.SwitchCamera, oldAddress);
         }
 

@@ -17,7 +17,7 @@ namespace PTZController
     /// </summary>
     public class TourForm : SkinForm
     {
-        const string TourConfigExt = "Tour Configuration Files(*.tour)|*.tour|All Files(*.*)|*.*||";
+        const string TourFileFilter = "Tour Configuration Files(*.tour)|*.tour|All Files(*.*)|*.*||";
         const string PromptTitle = "Confirm";
         const string DeletePrompt = "Do you want to delete the selected item?";
         const string ClearPrompt = "Do you want to clear ALL items in the list?";
@@ -288,7 +288,7 @@ namespace PTZController
         private void _saveButton_Click(object sender, EventArgs e)
         {
             SaveFileDialog saveFileDlg1 = new SaveFileDialog();
-            saveFileDlg1.Filter = TourConfigExt;
+            saveFileDlg1.Filter = TourFileFilter;
             if (saveFileDlg1.ShowDialog() == DialogResult.OK)
             {
                 string fileName = saveFileDlg1.FileName;
@@ -299,7 +299,7 @@ namespace PTZController
         private void _loadButton_Click(object sender, EventArgs e)
         {
             OpenFileDialog openFileDlg1 = new OpenFileDialog();
-            openFileDlg1.Filter = TourConfigExt;
+            openFileDlg1.Filter = TourFileFilter;
             if (openFileDlg1.ShowDialog() == DialogResult.OK)
             {
                 string fileName = openFileDlg1.FileName;
@@ -356,32 +356,32 @@ namespace PTZController
         private void _upButton_Click(object sender, EventArgs e)
         {
             // Returns -1 when nothing is selected. The move buttons are disabled in that case, so
-            // SwapItem is not reached with -1.
-            int index = GetSelectedItem();
-            SwapItem(index, index - 1);
+            // MoveItem is not reached with -1.
+            int index = GetSelectedIndex();
+            MoveItem(index, index - 1);
         }
 
         private void _downButton_Click(object sender, EventArgs e)
         {
-            int index = GetSelectedItem();
-            SwapItem(index, index + 1);
+            int index = GetSelectedIndex();
+            MoveItem(index, index + 1);
 
         }
 
         private void _topButton_Click(object sender, EventArgs e)
         {
-            int index = GetSelectedItem();
-            SwapItem(index, 0);
+            int index = GetSelectedIndex();
+            MoveItem(index, 0);
 
         }
 
         private void _bottomButton_Click(object sender, EventArgs e)
         {
-            int index = GetSelectedItem();
-            SwapItem(index, _presetsListView.Items.Count - 1);
+            int index = GetSelectedIndex();
+            MoveItem(index, _presetsListView.Items.Count - 1);
         }
 
-        private int GetSelectedItem()
+        private int GetSelectedIndex()
         {
             int index = -1;
 
@@ -393,11 +393,10 @@ namespace PTZController
         }
 
         /// <summary>
-        /// Despite the name, this moves rather than swaps: remove at source, insert at target, and
-        /// the rows in between shift. Example: [A,B,C,D] with source 3 and target 0 gives
-        /// [D,A,B,C]. The same move is applied to TourItems to keep the indices aligned.
+        /// Removes the row at source and inserts it at target; the rows in between shift. Example:
+        /// [A,B,C,D] with source 3 and target 0 gives [D,A,B,C]. The same move is applied to TourItems to keep the indices aligned.
         /// </summary>
-        private void SwapItem(int source, int target)
+        private void MoveItem(int source, int target)
         {
             ListViewItem sourceItem = _presetsListView.Items[source];
             _presetsListView.Items.RemoveAt(source);
@@ -567,7 +566,7 @@ namespace PTZController
             {
                 int index = _presetsListView.SelectedIndices[0];
 
-                int oldAddress = this.Controller.Address;
+                byte oldAddress = this.Controller.Address;
 
                 // The controller is pointed at the item's camera only for this command pair. The
                 // byte cast keeps the low 8 bits of Camera.
@@ -577,7 +576,7 @@ namespace PTZController
                 // 1. For example, Preset 0 sends 1.
                 this.Controller.SendCommand(ALDEREL.PTZ.Core.PtzFunction.GotoPreset, this.TourItems.Items[index].Preset + 1);
                 // restore this controller's address
-                this.Controller.Address = (byte)oldAddress;
+                this.Controller.Address = oldAddress;
                 // The previous address is restored and the camera is switched back, so later
                 // commands go to the camera that was active before.
                 this.Controller.SendCommand(ALDEREL.PTZ.Core.PtzFunction.SwitchCamera, oldAddress);

@@ -86,9 +86,9 @@ namespace PTZController.Core
 
             ViewType = 0;
             Cameras = new CameraItemList(CameraCount);
-            // This creates nine preset shortcuts, matching CustomizePresetCount, followed by
-            // blanks up to CustomCount, 12 items in total.
-            Customs = new CustomItemList(9, CustomCount);
+            // This creates CustomizePresetCount (nine) preset shortcuts, followed by blanks up to
+            // CustomCount, 12 items in total.
+            Customs = new CustomItemList(CustomizePresetCount, CustomCount);
             States = new PanelStateList(PanelPoints, false);
             TourSpan = new StaySpan(DefaultTourSpan, SpanUnit.Second);
             TourItems = new TourItemCollection();
@@ -113,7 +113,7 @@ namespace PTZController.Core
             }
 
             Cameras = new CameraItemList(CameraCount);
-            Customs = new CustomItemList(9, CustomCount);
+            Customs = new CustomItemList(CustomizePresetCount, CustomCount);
             States = new PanelStateList(PanelPoints, false);
 
             TourSpan = new StaySpan(DefaultTourSpan, SpanUnit.Second);
@@ -177,8 +177,7 @@ namespace PTZController.Core
         public bool IsPanasonic()
         {
             // This is an exact, case-sensitive match on these two names.
-            bool isPana = (ProtocolName == "Panasonic V1" || ProtocolName == "Panasonic V2");
-            return isPana;
+            return ProtocolName == "Panasonic V1" || ProtocolName == "Panasonic V2";
         }
 
         /// <summary>

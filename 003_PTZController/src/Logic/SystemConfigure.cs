@@ -175,7 +175,7 @@ namespace PTZController.Logic
             for (; i < presetCount; ++i)
             {
                 int number = i + 1;
-                m_items.Add(new CustomItem("" + number, 255, CustomItem.FunctionMode.GotoPreset, number, "Go to address " + 255 + ", preset " + number));
+                m_items.Add(new CustomItem("" + number, PtzConfigure.BroadcastAddress, CustomItem.FunctionMode.GotoPreset, number, "Go to address " + PtzConfigure.BroadcastAddress + ", preset " + number));
             }
 
             for (; i < totalCount; ++i)
@@ -214,9 +214,8 @@ namespace PTZController.Logic
                 // A null array leaves the current entries as they are.
                 if (value == null)
                     return;
-                CustomItem[] items = (CustomItem[])value;
                 m_items.Clear();
-                foreach (CustomItem item in items)
+                foreach (CustomItem item in value)
                     m_items.Add(item);
             }
         }
@@ -285,20 +284,20 @@ namespace PTZController.Logic
 
     public class CameraItemList
     {
-        private ArrayList m_states;
+        private ArrayList m_items;
 
         public CameraItemList()
         {
-            m_states = new ArrayList();
+            m_items = new ArrayList();
         }
 
         public CameraItemList(int count)
         {
-            m_states = new ArrayList();
+            m_items = new ArrayList();
             // Each camera's address equals its index, from 0 to count-1.
             for (int i = 0; i < count; ++i)
             {
-                m_states.Add(new CameraItem(i));
+                m_items.Add(new CameraItem(i));
             }
         }
 
@@ -307,7 +306,7 @@ namespace PTZController.Logic
         /// </summary>
         public CameraItem this[int index]
         {
-            get { return m_states[index] as CameraItem; }
+            get { return m_items[index] as CameraItem; }
         }
 
         [XmlElement("item")]
@@ -315,30 +314,29 @@ namespace PTZController.Logic
         {
             get
             {
-                CameraItem[] items = new CameraItem[m_states.Count];
-                m_states.CopyTo(items);
+                CameraItem[] items = new CameraItem[m_items.Count];
+                m_items.CopyTo(items);
                 return items;
             }
             set
             {
                 if (value == null)
                     return;
-                CameraItem[] items = (CameraItem[])value;
-                m_states.Clear();
-                foreach (CameraItem item in items)
-                    m_states.Add(item);
+                m_items.Clear();
+                foreach (CameraItem item in value)
+                    m_items.Add(item);
             }
         }
 
         public int Add(CameraItem item)
         {
-            return m_states.Add(item);
+            return m_items.Add(item);
         }
 
 
         public int Length
         {
-            get { return m_states.Count; }
+            get { return m_items.Count; }
         }
     }
     #endregion

@@ -1,4 +1,3 @@
-using System.Windows.Forms;
 using ALDEREL.PTZ.Core;
 
 namespace PTZController {

@@ -69,7 +69,7 @@ namespace HelloPTZConsole
             // to byte.
             byte speedTiltDown = (byte)Math.Abs(5);
             byte speedPanDown = (byte)Math.Abs(5); // pan = 5
-            tiltDownParam[0] = 0x07; // Command fields: 0x07 = 0x01 (Move) + 0x04 (Right) + 0x02 (Down)
+            tiltDownParam[0] = Controller.DirectionMove | Controller.DirectionRight | Controller.DirectionDown; // Command fields
             tiltDownParam[1] = speedPanDown;
             tiltDownParam[2] = speedTiltDown;
             // Parameter order is command field, then pan speed, then tilt speed.

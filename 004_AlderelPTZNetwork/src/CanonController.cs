@@ -67,7 +67,7 @@ namespace Alderel.PTZ.Network
         void Claim()
         {
             string transaction = string.Format("{0}/-wvhttp-01-/claim.cgi?s={1}", Domain, _connectionID);
-            string response = DoRequest(transaction);
+            DoRequest(transaction);
         }
 
         /// <summary>
@@ -78,13 +78,13 @@ namespace Alderel.PTZ.Network
             Yield();
 
             string transaction = string.Format("{0}/-wvhttp-01-/close.cgi?s={1}", Domain, _connectionID);
-            string response = DoRequest(transaction);
+            DoRequest(transaction);
         }
 
         void Yield()
         {
             string transaction = string.Format("{0}/-wvhttp-01-/yield.cgi?s={1}", Domain, _connectionID);
-            string response = DoRequest(transaction);
+            DoRequest(transaction);
         }
 
         public override void Zoom(ZoomOption option, float speed)
@@ -103,7 +103,7 @@ namespace Alderel.PTZ.Network
                     break;
             }
             // An unlisted option leaves mode null and sends an empty zoom value.
-            string response = DoRequest(string.Format(ZoomCommandFormat, Domain, _connectionID, mode, Helpers.MapTo(speed, _zoomSpeedMin, _zoomSpeedMax)));
+            DoRequest(string.Format(ZoomCommandFormat, Domain, _connectionID, mode, Helpers.MapTo(speed, _zoomSpeedMin, _zoomSpeedMax)));
         }
 
         public override void Focus(FocusOption option)
@@ -128,7 +128,7 @@ namespace Alderel.PTZ.Network
                     break;
             }
 
-            string response = DoRequest(string.Format(FocusCommandFormat, Domain, _connectionID, mode));
+            DoRequest(string.Format(FocusCommandFormat, Domain, _connectionID, mode));
         }
 
         public override void PanTilt(PanOption panOption, float panSpeed, TiltOption tiltOption, float tiltSpeed)
@@ -140,7 +140,7 @@ namespace Alderel.PTZ.Network
             switch (panOption)
             {
                 case PanOption.PanStop:
-                    request += string.Format("&pan=stop");
+                    request += "&pan=stop";
                     break;
                 case PanOption.PanLeft:
                     request += string.Format("&pan=left&pan.speed.dir={0}", Helpers.MapTo(panSpeed, _panSpeedMin, _panSpeedMax));
@@ -153,7 +153,7 @@ namespace Alderel.PTZ.Network
             switch (tiltOption)
             {
                 case TiltOption.TiltStop:
-                    request += string.Format("&tilt=stop");
+                    request += "&tilt=stop";
                     break;
                 case TiltOption.TiltUp:
                     request += string.Format("&tilt=up&tilt.speed.dir={0}", Helpers.MapTo(tiltSpeed, _tiltSpeedMin, _tiltSpeedMax));
@@ -163,7 +163,7 @@ namespace Alderel.PTZ.Network
                     break;
             }
 
-            string response = DoRequest(request);
+            DoRequest(request);
         }
 
         /// <summary>
@@ -232,9 +232,7 @@ namespace Alderel.PTZ.Network
                 end = text.Length;
             }
 
-            string value = text.Substring(equal + 1, end - equal - 1).Trim();
-
-            return value;
+            return text.Substring(equal + 1, end - equal - 1).Trim();
         }
 
         /// <summary>
@@ -243,8 +241,7 @@ namespace Alderel.PTZ.Network
         /// </summary>
         void CallPreset(string value)
         {
-            char[] separator = new char[] { ';' };
-            string[] split = value.Split(separator);
+            string[] split = value.Split(';');
 
             int panPosition = int.Parse(ParseValue(split[0], "pan"));
             int tiltPosition = int.Parse(ParseValue(split[1], "tilt"));
@@ -252,7 +249,7 @@ namespace Alderel.PTZ.Network
 
             string request = string.Format("{0}/-wvhttp-01-/control.cgi?s={1}", Domain, _connectionID);
             request += string.Format("&pan={0}&tilt={1}&zoom={2}", panPosition, tiltPosition, zoomPosition);
-            string response = DoRequest(request);
+            DoRequest(request);
         }
 
         string GetLocation()
@@ -265,9 +262,7 @@ namespace Alderel.PTZ.Network
             int tiltPosition = int.Parse(ParseValue(response, "tilt_current_value"));
             int zoomPosition = int.Parse(ParseValue(response, "zoom_current_value"));
 
-            string value = string.Format("pan={0};tilt={1};zoom={2}", panPosition, tiltPosition, zoomPosition);
-
-            return value;
+            return string.Format("pan={0};tilt={1};zoom={2}", panPosition, tiltPosition, zoomPosition);
         }
         #endregion
     }

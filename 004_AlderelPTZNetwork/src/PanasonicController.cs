@@ -12,7 +12,7 @@ namespace Alderel.PTZ.Network
         /// 50 is the neutral speed code; motion codes run from 50 - 49 = 1 to 50 + 49 = 99, so they
         /// always fit two digits for D2 when speed is within 0..1.
         /// </summary>
-        const int StopSeed = 50;
+        const int StopSpeed = 50;
         #endregion
 
         /// <summary>
@@ -32,41 +32,41 @@ namespace Alderel.PTZ.Network
 
         public override void Zoom(ZoomOption option, float speed)
         {
-            int position = StopSeed;
+            int speedCode = StopSpeed;
             switch (option)
             {
                 case ZoomOption.ZoomIn:
                     // Zoom in (tele) raises the code above 50; speed 0.5 gives 74 (50 + 24.5,
                     // truncated).
-                    position = (int)(StopSeed + speed * MaxSpeed);
+                    speedCode = (int)(StopSpeed + speed * MaxSpeed);
                     break;
                 case ZoomOption.ZoomOut:
-                    position = (int)(StopSeed - speed * MaxSpeed);
+                    speedCode = (int)(StopSpeed - speed * MaxSpeed);
                     break;
             }
 
-            string request = string.Format("{0}/{1}%23Z{2:D2}&res=1", Domain, CgiUri, position);
-            string response = DoRequest(request);
+            string request = string.Format("{0}/{1}%23Z{2:D2}&res=1", Domain, CgiUri, speedCode);
+            DoRequest(request);
         }
 
         public override void Focus(FocusOption option)
         {
-            int position = StopSeed;
+            int speedCode = StopSpeed;
             string request = null;
 
             switch (option)
             {
                 case FocusOption.FocusNear:
                     // Near and far use a fixed step of 10 from neutral, giving 40 and 60.
-                    position = StopSeed - 10;
-                    request = string.Format("{0}/{1}%23F{2:D2}&res=1", Domain, CgiUri, position);
+                    speedCode = StopSpeed - 10;
+                    request = string.Format("{0}/{1}%23F{2:D2}&res=1", Domain, CgiUri, speedCode);
                     break;
                 case FocusOption.FocusFar:
-                    position = StopSeed + 10;
-                    request = string.Format("{0}/{1}%23F{2:D2}&res=1", Domain, CgiUri, position);
+                    speedCode = StopSpeed + 10;
+                    request = string.Format("{0}/{1}%23F{2:D2}&res=1", Domain, CgiUri, speedCode);
                     break;
                 case FocusOption.FocusStop:
-                    request = string.Format("{0}/{1}%23F{2:D2}&res=1", Domain, CgiUri, StopSeed);
+                    request = string.Format("{0}/{1}%23F{2:D2}&res=1", Domain, CgiUri, StopSpeed);
                     break;
                 case FocusOption.FocusAuto:
                     // FocusAuto and FocusManual share one command, differing only in the trailing
@@ -78,20 +78,20 @@ namespace Alderel.PTZ.Network
                     break;
             }
 
-            string response = DoRequest(request);
+            DoRequest(request);
         }
 
         public override void PanTilt(PanOption panOption, float panSpeed, TiltOption tiltOption, float tiltSpeed)
         {
-            int panPosition = StopSeed;
-            int tiltPosition = StopSeed;
+            int panSpeedCode = StopSpeed;
+            int tiltSpeedCode = StopSpeed;
             switch (panOption)
             {
                 case PanOption.PanLeft:
-                    panPosition = (int)(StopSeed - panSpeed * MaxSpeed);
+                    panSpeedCode = (int)(StopSpeed - panSpeed * MaxSpeed);
                     break;
                 case PanOption.PanRight:
-                    panPosition = (int)(StopSeed + panSpeed * MaxSpeed);
+                    panSpeedCode = (int)(StopSpeed + panSpeed * MaxSpeed);
                     break;
             }
 
@@ -100,17 +100,17 @@ namespace Alderel.PTZ.Network
                 // Down lowers the tilt code and up raises it, the reverse pairing of the pan's
                 // left/right naming.
                 case TiltOption.TiltDown:
-                    tiltPosition = (int)(StopSeed - tiltSpeed * MaxSpeed);
+                    tiltSpeedCode = (int)(StopSpeed - tiltSpeed * MaxSpeed);
                     break;
                 case TiltOption.TiltUp:
-                    tiltPosition = (int)(StopSeed + tiltSpeed * MaxSpeed);
+                    tiltSpeedCode = (int)(StopSpeed + tiltSpeed * MaxSpeed);
                     break;
             }
 
             // Pan and tilt codes are concatenated as two two-digit fields; speed 1.0 right and
             // stop tilt give "9950".
-            string request = string.Format("{0}/{1}%23PTS{2:D2}{3:D2}&res=1", Domain, CgiUri, panPosition, tiltPosition);
-            string response = DoRequest(request);
+            string request = string.Format("{0}/{1}%23PTS{2:D2}{3:D2}&res=1", Domain, CgiUri, panSpeedCode, tiltSpeedCode);
+            DoRequest(request);
         }
 
         public override void Preset(PresetOption option, ref string presetName)
@@ -153,17 +153,16 @@ namespace Alderel.PTZ.Network
         /// </summary>
         void CallPreset(string value)
         {
-            char[] separator = new char[] { ';' };
-            string[] split = value.Split(separator);
+            string[] split = value.Split(';');
 
             string request = string.Format("{0}/{1}%23APC{2:X4}{3:X4}&res=1", Domain, CgiUri, int.Parse(split[0]), int.Parse(split[1]));
-            string response = DoRequest(request);
+            DoRequest(request);
 
-            // Waits 130 ms between the position and zoom commands before sending the second.
+            // Waits 130 ms between the speedCode and zoom commands before sending the second.
             System.Threading.Thread.Sleep(130);
 
             request = string.Format("{0}/{1}%23AXZ{2:X3}&res=1", Domain, CgiUri, int.Parse(split[2]));
-            response = DoRequest(request);
+            DoRequest(request);
         }
 
         string GetLocation()
@@ -172,8 +171,8 @@ namespace Alderel.PTZ.Network
             string response = DoRequest(request);
             // Takes four hex digits after a three-character prefix, then the rest of the reply as
             // the second value; a shorter reply throws.
-            uint tautOrPan = Convert.ToUInt32(response.Substring(3, 4), 16);
-            uint panOrTilt = Convert.ToUInt32(response.Substring(7), 16);
+            uint pan = Convert.ToUInt32(response.Substring(3, 4), 16);
+            uint tilt = Convert.ToUInt32(response.Substring(7), 16);
 
             request = string.Format("{0}/{1}%23GZ&res=1", Domain, CgiUri);
             response = DoRequest(request);
@@ -181,9 +180,7 @@ namespace Alderel.PTZ.Network
             // decimal.
             uint zoomValue = Convert.ToUInt32(response.Substring(2), 16);
 
-            string result = string.Format("{0};{1};{2}", tautOrPan, panOrTilt, zoomValue);
-
-            return result;
+            return string.Format("{0};{1};{2}", pan, tilt, zoomValue);
         }
     }
 }

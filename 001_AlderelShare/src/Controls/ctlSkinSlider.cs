@@ -64,8 +64,7 @@ namespace Alderel.Share.Controls
                 // The thumb is repositioned even when the value is unchanged. With width 227,
                 // thumb 26, Min 0, Max 100 and value 50: 201 * 50 / 100 = 100. Integer division
                 // truncates. MaxValue must differ from MinValue.
-                int left = (ClientSize.Width - _slider.Width) * (value - MinValue) / (MaxValue - MinValue);
-                _slider.Left = left;
+                _slider.Left = (ClientSize.Width - _slider.Width) * (value - MinValue) / (MaxValue - MinValue);
             }
         }
 
@@ -129,8 +128,7 @@ namespace Alderel.Share.Controls
         {
             if (_mouseDown)
             {
-                Point pt = Cursor.Position;
-                pt = ChangePosition(pt);
+                ChangePosition(Cursor.Position);
             }
         }
 
@@ -188,8 +186,7 @@ namespace Alderel.Share.Controls
         /// </summary>
         private void ctlSkinSlider_MouseDown(object sender, MouseEventArgs e)
         {
-            Point pt = Cursor.Position;
-            ChangePosition(pt);
+            ChangePosition(Cursor.Position);
         }
 
         /// <summary>

@@ -135,8 +135,7 @@ namespace Alderel.Share.Data
 
         public object Clone()
         {
-            StaySpan sp = new StaySpan(Value, Unit);
-            return sp;
+            return new StaySpan(Value, Unit);
         }
     }
 }

@@ -1,5 +1,5 @@
 #!/usr/bin/env python3
-"""Stand-in for a network PTZ camera (a device) for 004_AlderelPTZNetwork.
+"""Stand-in for a network PTZ camera (a device) for AlderelPTZNetwork.
 
 Usage: python3 stubs/network-camera.py [port]      (default port 8080, listens on 127.0.0.1 only)
 

@@ -1,5 +1,5 @@
 #!/usr/bin/env python3
-"""Stand-in for the licence (registration) web service of 003_PTZController.
+"""Stand-in for the licence (registration) web service of PTZController.
 
 It answers the program's SOAP 1.1 calls on 127.0.0.1 so that registration can be run
 and tested without the real licence server:

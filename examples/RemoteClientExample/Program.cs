@@ -7,7 +7,7 @@ using Alderel.Share;
 namespace RemoteClientExample
 {
     /// <summary>
-    /// Drives the running 003_PTZController program over IPC through PTZCommanderInterface: a
+    /// Drives the running PTZController program over IPC through PTZCommanderInterface: a
     /// move and a stop, a camera choice, a preset call and a free move.
     /// </summary>
     class Program

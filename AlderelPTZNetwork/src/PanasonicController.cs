@@ -158,7 +158,7 @@ namespace Alderel.PTZ.Network
             string request = string.Format("{0}/{1}%23APC{2:X4}{3:X4}&res=1", Domain, CgiUri, int.Parse(split[0]), int.Parse(split[1]));
             DoRequest(request);
 
-            // Waits 130 ms between the speedCode and zoom commands before sending the second.
+            // Waits 130 ms between the position and zoom commands before sending the second.
             System.Threading.Thread.Sleep(130);
 
             request = string.Format("{0}/{1}%23AXZ{2:X3}&res=1", Domain, CgiUri, int.Parse(split[2]));

@@ -394,7 +394,8 @@ namespace PTZController
 
         /// <summary>
         /// Removes the row at source and inserts it at target; the rows in between shift. Example:
-        /// [A,B,C,D] with source 3 and target 0 gives [D,A,B,C]. The same move is applied to TourItems to keep the indices aligned.
+        /// [A,B,C,D] with source 3 and target 0 gives [D,A,B,C]. The same move is applied to
+        /// TourItems to keep the indices aligned.
         /// </summary>
         private void MoveItem(int source, int target)
         {
